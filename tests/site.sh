@@ -17,6 +17,7 @@ goes() { curl -s -o /dev/null -w '%{http_code} %{redirect_url}' "$url/$1"; }
 check "start page lists each tag once, sorted" 'href="tags/abc" href="tags/cde" ' "$(links)"
 check "tag page shows the display name, in any case" '<h1>ABC</h1>' "$(name 'TagHandler.aspx?tag=Abc')"
 check "empty tag goes back to the start page" "302 $url/" "$(goes 'TagHandler.aspx?tag=')"
-check "unknown tag goes back to the start page" "302 $url/" "$(goes 'TagHandler.aspx?tag=zzz')"
+check "unknown tag goes back to the start page" "302 $url/" "$(goes 'tags/zzz')"
+check "link tags/abc on the start page opens ABC" '<h1>ABC</h1>' "$(name "$(curl -s "$url/" | grep -o 'tags/abc')")"
 echo "$pass passed, $fail failed"
 [ $fail = 0 ]
